@@ -4,12 +4,6 @@ using static Play;
 
 public class DressUpTests
 {
-    static void PrepareInterstitial()
-    {
-        Game.isAdReady = true;
-        AdsHandler.Instance.InitializeAdmobInterstitial();
-    }
-
     [Fact]
     public void Male_chef_dressed_in_all_five_shows_next_which_leads_to_Selection()
     {

@@ -56,8 +56,7 @@ public class KitchenTests
         Assert.True(Sprite("glasses_cln").color.a >= 1);
         Assert.True(Button("next").enabled);
         Assert.True(Sprite("next").enabled);
-        Game.isAdReady = true;
-        AdsHandler.Instance.InitializeAdmobInterstitial();
+        PrepareInterstitial();
         Game.TimerObject = 3;
         Do("tap next");
         Assert.False(Game.isAdReady);

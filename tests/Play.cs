@@ -44,6 +44,13 @@ public static class Play
         Do("wait 0.2");
     }
 
+    /// <summary>As BgSoundScript does when its countdown ends.</summary>
+    public static void PrepareInterstitial()
+    {
+        Game.isAdReady = true;
+        AdsHandler.Instance.InitializeAdmobInterstitial();
+    }
+
     public static void At(float x, float y, string name)
     {
         Vector3 position = Find(name).transform.position;

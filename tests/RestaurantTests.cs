@@ -53,8 +53,7 @@ public class RestaurantTests
         Assert.True(Sprite("blue_bg").color.a >= 1);
         Assert.Equal(0f, Sprite("dark_bg").color.a);
         At(3.18f, -2.73f, "next");
-        Game.isAdReady = true;
-        AdsHandler.Instance.InitializeAdmobInterstitial();
+        PrepareInterstitial();
         Game.TimerObject = 3;
         Do("tap next");
         Assert.False(Game.isAdReady);
@@ -83,6 +82,23 @@ public class RestaurantTests
         Assert.False(Game.b_cracked_5);
         Assert.True(Find("partical_11").particleSystem.isPlaying);
         At(3.5f, 0, "crack_filller");
+    }
+
+    [Fact]
+    public void Pressing_the_can_tilts_it_and_runs_the_water_until_it_is_let_go()
+    {
+        Start("Restaurant_fix");
+        HammerLetters();
+        FillCracks();
+        Do("tap shower_icon", "wait 0.6");
+        Engine.Press(Find("shower"));
+        for (int frame = 0; frame < 40; frame++) Engine.Frame();
+        Assert.Equal(45f, Find("shower").transform.eulerAngles.z, 0.01f);
+        Assert.True(Find("partical_8").particleSystem.isPlaying);
+        Engine.Release();
+        Do("wait 0.6");
+        Assert.Equal(0f, Find("shower").transform.eulerAngles.z, 0.01f);
+        Assert.False(Find("partical_8").particleSystem.isPlaying);
     }
 
     [Fact]

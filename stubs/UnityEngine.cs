@@ -248,7 +248,6 @@ namespace UnityEngine
         {
             pendingLevel = null;
             objects.RemoveAll(o => !o.persistent);
-            routines.RemoveAll(r => !objects.Contains(r.owner.gameObject));
             if (pressed != null && !objects.Contains(pressed)) pressed = null;
             Print("load " + level);
             BuildScene(level);

@@ -33,10 +33,8 @@ public class iTween : MonoBehaviour
         iTween tween = target.AddComponent<iTween>();
         tween.kind = kind;
         tween.args = args;
-        tween.delay = Number("delay", 0);
-        tween.time = Number("time", 1);
-
-        float Number(string key, float otherwise) { return args.ContainsKey(key) ? Convert.ToSingle(args[key]) : otherwise; }
+        tween.delay = tween.Get("delay", 0);
+        tween.time = tween.Get("time", 1);
     }
 
     void Update()

@@ -70,12 +70,11 @@ public static class Host
         else action(found);
     }
 
+    /// <summary>A drag that holds the pointer on the object for no frames.</summary>
     public static void Tap(GameObject target)
     {
-        if (!Press(target)) return;
-        Engine.Frame();
-        Engine.Release();
-        Engine.Frame();
+        Vector3 position = target.transform.position;
+        Drag(target, position.x, position.y, 0);
     }
 
     /// <summary>Presses the object, holds the pointer at world x, y for the frames, then releases.</summary>

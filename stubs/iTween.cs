@@ -14,6 +14,7 @@ public class iTween : MonoBehaviour
     Hashtable args;
     Vector3 from, to;
     float clock, delay, time;
+    LoopType loop;
     int cycles;
     bool running, stopped;
 
@@ -35,6 +36,7 @@ public class iTween : MonoBehaviour
         tween.args = args;
         tween.delay = tween.Get("delay", 0);
         tween.time = tween.Get("time", 1);
+        tween.loop = args.ContainsKey("looptype") ? (LoopType)args["looptype"] : LoopType.none;
     }
 
     void Update()
@@ -48,7 +50,6 @@ public class iTween : MonoBehaviour
             if (stopped) return;
         }
         float elapsed = clock - delay;
-        var loop = args.ContainsKey("looptype") ? (LoopType)args["looptype"] : LoopType.none;
         while (elapsed >= time * (cycles + 1) - 1e-4f)
         {
             cycles++;

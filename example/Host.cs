@@ -117,7 +117,7 @@ public static class Host
         if (target.particleSystem != null) Console.WriteLine("  effect " + (target.particleSystem.isPlaying ? "playing" : "stopped"));
     }
 
-    /// <summary>Prints the GameManager fields that hold other than their type's default.</summary>
+    /// <summary>Prints the GameManager fields that hold other than their type's default, and a hidden cursor.</summary>
     static void State()
     {
         foreach (var field in typeof(GameManager).GetFields())
@@ -125,6 +125,7 @@ public static class Host
             object value = field.GetValue(GameManager.Instance);
             if (!Equals(value, Activator.CreateInstance(field.FieldType))) Console.WriteLine(field.Name + " = " + value);
         }
+        if (!Screen.showCursor) Console.WriteLine("cursor hidden");
     }
 
     static string Rest(string[] words, int from, int dropped = 0) { return string.Join(" ", words, from, words.Length - from - dropped); }

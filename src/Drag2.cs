@@ -45,10 +45,11 @@ public class Drag2 : MonoBehaviour {
 		if(this.gameObject.transform.name == "shower")
 		{
 			// Right-plant area is x 1.029..3.48, y -2.88..-1.38. The left-plant area is checked
-			// only when the shower is outside the right one.
+			// only when the shower is outside the right one. A plant that is fully grown takes no
+			// more water.
 			if(this.gameObject.transform.position.x>1.029f && this.gameObject.transform.position.x<3.48f
 			   && this.gameObject.transform.position.y> -2.88f && this.gameObject.transform.position.y< -1.38f
-			   )
+			   && GameObject.Find("plant_r").GetComponent<tk2dSprite>().color.a<1)
 			{
 				
 				// Alpha grows by 0.005 for each dragged frame over the plant, so it takes about
@@ -66,7 +67,7 @@ public class Drag2 : MonoBehaviour {
 			else 
 				if(this.gameObject.transform.position.x>-1.629f && this.gameObject.transform.position.x<0.38f
 			   && this.gameObject.transform.position.y> -3.04f && this.gameObject.transform.position.y< -1.45f
-			   )
+			   && GameObject.Find("plant_l").GetComponent<tk2dSprite>().color.a<1)
 			{
 			
 				GameObject.Find("plant_l").GetComponent<tk2dSprite>().color = new Vector4(1,1,1,GameObject.Find("plant_l").GetComponent<tk2dSprite>().color.a+0.005f);
@@ -83,9 +84,11 @@ public class Drag2 : MonoBehaviour {
 		if(this.gameObject.transform.name == "purple_brush")
 		{
 			Debug.Log ("painting1");
-			// The brush area covers nearly the whole wall, x -4.84..4.77, y -3.23..3.08.
+			// The brush area covers nearly the whole wall, x -4.84..4.77, y -3.23..3.08. Once the
+			// colour is opaque the wall takes no more paint, so the finish below runs once.
 			if(this.gameObject.transform.position.x>-4.84f && this.gameObject.transform.position.x<4.77f
-			   && this.gameObject.transform.position.y> -3.23f && this.gameObject.transform.position.y< 3.08f)
+			   && this.gameObject.transform.position.y> -3.23f && this.gameObject.transform.position.y< 3.08f
+			   && GameObject.Find("purple_bg").GetComponent<tk2dSprite>().color.a<1)
 			{
 				Debug.Log ("painting");
 				// The isPlaying check keeps the sponge sound from restarting on every drag frame.
@@ -122,7 +125,8 @@ public class Drag2 : MonoBehaviour {
 		{
 			Debug.Log ("painting1");
 			if(this.gameObject.transform.position.x>-4.84f && this.gameObject.transform.position.x<4.77f
-			   && this.gameObject.transform.position.y> -3.23f && this.gameObject.transform.position.y< 3.08f)
+			   && this.gameObject.transform.position.y> -3.23f && this.gameObject.transform.position.y< 3.08f
+			   && GameObject.Find("blue_bg").GetComponent<tk2dSprite>().color.a<1)
 			{
 				if(!GameObject.Find("Spunch_S").audio.isPlaying)
 					GameObject.Find("Spunch_S").audio.Play();
@@ -147,7 +151,8 @@ public class Drag2 : MonoBehaviour {
 		{
 			Debug.Log ("painting1");
 			if(this.gameObject.transform.position.x>-4.84f && this.gameObject.transform.position.x<4.77f
-			   && this.gameObject.transform.position.y> -3.23f && this.gameObject.transform.position.y< 3.08f)
+			   && this.gameObject.transform.position.y> -3.23f && this.gameObject.transform.position.y< 3.08f
+			   && GameObject.Find("green_bg").GetComponent<tk2dSprite>().color.a<1)
 			{
 				if(!GameObject.Find("Spunch_S").audio.isPlaying)
 					GameObject.Find("Spunch_S").audio.Play();
@@ -173,7 +178,8 @@ public class Drag2 : MonoBehaviour {
 		{
 			Debug.Log ("painting1");
 			if(this.gameObject.transform.position.x>-4.84f && this.gameObject.transform.position.x<4.77f
-			   && this.gameObject.transform.position.y> -3.23f && this.gameObject.transform.position.y< 3.08f)
+			   && this.gameObject.transform.position.y> -3.23f && this.gameObject.transform.position.y< 3.08f
+			   && GameObject.Find("dark_bg").GetComponent<tk2dSprite>().color.a<1)
 			{
 				if(!GameObject.Find("Spunch_S").audio.isPlaying)
 					GameObject.Find("Spunch_S").audio.Play();
@@ -240,5 +246,18 @@ public class Drag2 : MonoBehaviour {
 		}
 			
     }
+
+	// Restaurant_fix destroys the shower's Drag2 once both plants are watered, while the can is
+	// still held, so OnMouseUp never comes: the drag ends here, with the cursor shown and the up
+	// event raised.
+	void OnDestroy()
+	{
+		Screen.showCursor = true;
+
+		if (ActionUpEvent != null)
+		{
+			ActionUpEvent();
+		}
+	}
 
 }

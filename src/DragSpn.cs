@@ -61,8 +61,9 @@ public class DragSpn : MonoBehaviour
 			GameObject.Find("Spone1").transform.parent = GameObject.Find("bg").transform;
 			iTween.MoveTo(GameObject.Find("ind"), iTween.Hash("x", -1.501027f, "y", -4.046119f, "time", 0.3f, "easetype", iTween.EaseType.linear));
 			// Removing this component ends dragging for this spoon, and OnMouseUp will no longer
-			// run for it. The spoon then stays in its slot instead of snapping back. Destroy takes
-			// effect at the end of the frame, so the rest of this call still runs.
+			// run for it (OnDestroy shows the cursor again). The spoon then stays in its slot
+			// instead of snapping back. Destroy takes effect at the end of the frame, so the rest
+			// of this call still runs.
 			UnityEngine.Object.Destroy(GameObject.Find("Spone1").GetComponent<DragSpn>());
 			// Each spoon sets its own flag once, because the component is gone after the snap.
 			GameManager.Instance.b_s1_draged = true;
@@ -134,14 +135,14 @@ public class DragSpn : MonoBehaviour
 			{
 				GameObject.Find("Spunch_S").audio.Play();
 			}
-			// The soap layer starts fading in only once the bubbles are gone. A second run of 125
-			// frames brings it from 0 to 1.
-			if (GameObject.Find("buble_dropss").GetComponent<tk2dSprite>().color.a <= 0f)
+			// The soap layer starts fading in only once the bubbles are gone, and stops once it is
+			// full. A second run of 125 frames brings it from 0 to 1.
+			if (GameObject.Find("buble_dropss").GetComponent<tk2dSprite>().color.a <= 0f && GameObject.Find("soap_large").GetComponent<tk2dSprite>().color.a < 1f)
 			{
 				GameObject.Find("soap_large").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, GameObject.Find("soap_large").GetComponent<tk2dSprite>().color.a + 0.008f);
 				// When the soap is fully shown, the sponge leaves and the matching water bottle
-				// comes in. This sponge keeps its DragSpn, so the check can fire again on later
-				// frames if it is dragged back into the zone.
+				// comes in. This sponge keeps its DragSpn, but the full soap keeps this from
+				// firing again.
 				if (GameObject.Find("soap_large").GetComponent<tk2dSprite>().color.a >= 1f)
 				{
 					spunch_back();
@@ -156,7 +157,7 @@ public class DragSpn : MonoBehaviour
 			{
 				GameObject.Find("Spunch_S").audio.Play();
 			}
-			if (GameObject.Find("buble_dropss1").GetComponent<tk2dSprite>().color.a <= 0f)
+			if (GameObject.Find("buble_dropss1").GetComponent<tk2dSprite>().color.a <= 0f && GameObject.Find("soap_large1").GetComponent<tk2dSprite>().color.a < 1f)
 			{
 				GameObject.Find("soap_large1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, GameObject.Find("soap_large1").GetComponent<tk2dSprite>().color.a + 0.008f);
 				if (GameObject.Find("soap_large1").GetComponent<tk2dSprite>().color.a >= 1f)
@@ -173,7 +174,7 @@ public class DragSpn : MonoBehaviour
 			{
 				GameObject.Find("Spunch_S").audio.Play();
 			}
-			if (GameObject.Find("buble_dropss2").GetComponent<tk2dSprite>().color.a <= 0f)
+			if (GameObject.Find("buble_dropss2").GetComponent<tk2dSprite>().color.a <= 0f && GameObject.Find("soap_large2").GetComponent<tk2dSprite>().color.a < 1f)
 			{
 				GameObject.Find("soap_large2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, GameObject.Find("soap_large2").GetComponent<tk2dSprite>().color.a + 0.008f);
 				if (GameObject.Find("soap_large2").GetComponent<tk2dSprite>().color.a >= 1f)
@@ -190,7 +191,7 @@ public class DragSpn : MonoBehaviour
 			{
 				GameObject.Find("Spunch_S").audio.Play();
 			}
-			if (GameObject.Find("buble_dropss3").GetComponent<tk2dSprite>().color.a <= 0f)
+			if (GameObject.Find("buble_dropss3").GetComponent<tk2dSprite>().color.a <= 0f && GameObject.Find("soap_large3").GetComponent<tk2dSprite>().color.a < 1f)
 			{
 				GameObject.Find("soap_large3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, GameObject.Find("soap_large3").GetComponent<tk2dSprite>().color.a + 0.008f);
 				if (GameObject.Find("soap_large3").GetComponent<tk2dSprite>().color.a >= 1f)
@@ -368,6 +369,19 @@ public class DragSpn : MonoBehaviour
 		if (base.gameObject.transform.name == "Spunch4" && GameObject.Find("Spunch_S").audio.isPlaying)
 		{
 			GameObject.Find("Spunch_S").audio.Stop();
+		}
+	}
+
+	/// <summary>
+	/// An item that snaps into place destroys this component while it is still held, so OnMouseUp
+	/// never comes. The drag ends here instead: the cursor is shown and the up event is raised.
+	/// </summary>
+	private void OnDestroy()
+	{
+		Screen.showCursor = true;
+		if (this.ActionUpEvent != null)
+		{
+			this.ActionUpEvent();
 		}
 	}
 

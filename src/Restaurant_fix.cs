@@ -106,8 +106,8 @@ public class Restaurant_fix : MonoBehaviour
             GameObject.Find("crack_r_icon").GetComponent<tk2dButton>().enabled = false;
             GameObject.Find("crack_filr_icon").GetComponent<tk2dButton>().enabled = false;
 
-            // Both scroll panels go to the same resting position that scrol_enable uses.
-            iTween.MoveTo(GameObject.Find("scrol2"), iTween.Hash("x", -4.074331f, "y", -0.3145623f,"time", 0.5f, "easetype", iTween.EaseType.easeInOutBounce));
+            // Both scroll panels go to their resting positions, the ones scrol_enable uses.
+            iTween.MoveTo(GameObject.Find("scrol2"), iTween.Hash("x", -4.066818f, "y", -0.3558101f,"time", 0.5f, "easetype", iTween.EaseType.easeInOutBounce));
             iTween.MoveTo(GameObject.Find("scroll"), iTween.Hash("x", -4.074331f, "y", -0.3145623f, "time", 0.5f, "easetype", iTween.EaseType.easeInOutBounce));
             // The filler leaves over 2 s, which is longer than the 0.5 s panel moves.
             iTween.MoveTo(GameObject.Find("crack_filller"), iTween.Hash("x",6.426075f,"y",-0.04960149f, "time", 2f,"easetype", iTween.EaseType.easeInOutBounce));

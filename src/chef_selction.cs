@@ -74,6 +74,7 @@ public class chef_selction : MonoBehaviour {
 		// The other chef's "oh no" callout shows 1 s after the pick.
 		StartCoroutine ("oh_no_delay_fmale");
 			GameObject.Find ("popup_f_bg").GetComponent<tk2dButton>().enabled = false;
+			GameObject.Find ("popup_m_bg").GetComponent<tk2dButton>().enabled = false;
 		// The female panel leaves at 3 s. The male panel leaves at 4 s and its OnComplete loads
 		// the scene, so the switch happens about 4.7 s after the pick.
 		iTween.MoveTo (GameObject.Find ("popup_m_bg"), iTween.Hash ("x", 8.143305f, "y",-1.118879f, "time",0.7f, "delay",4f, "easetype", iTween.EaseType.linear,"OnComplete","goto_male_chef", "onCompleteTarget", this.gameObject));
@@ -87,7 +88,7 @@ public class chef_selction : MonoBehaviour {
 		GameObject.Find ("Female_callout_t").GetComponent<tk2dSprite>().SetSprite(GameObject.Find ("Female_callout_t").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("female-callout-thanks"));
 		StartCoroutine ("oh_no_delay_male");
 		GameObject.Find ("popup_m_bg").GetComponent<tk2dButton>().enabled = false;
-	
+		GameObject.Find ("popup_f_bg").GetComponent<tk2dButton>().enabled = false;
 	
 		iTween.MoveTo (GameObject.Find ("popup_m_bg"), iTween.Hash ("x", 8.143305f, "y",-1.118879f, "time",0.7f, "delay",3f, "easetype", iTween.EaseType.linear));
 		// Mirror of select_m_chef: the male panel leaves at 3 s, the female panel at 4 s, and the

@@ -55,14 +55,15 @@ public class drag1 : MonoBehaviour
         if (transform.name == "crack_filller")
         {
             // Each block below is a world-space rectangle for one crack, tested in order. The
-            // first hit returns, so where rectangles overlap, the earlier crack wins.
+            // first hit returns, so where rectangles overlap, the earlier crack wins. A crack that
+            // is already cleared (alpha 0) no longer counts as a hit.
             if (gameObject.transform.position.x > -2.323f)
             {
                 if (gameObject.transform.position.x < -1.809f)
                 {
                     if (gameObject.transform.position.y > 0.683f)
                     {
-                        if (gameObject.transform.position.y < 1.474f)
+                        if (gameObject.transform.position.y < 1.474f && GameObject.Find("Crack1").GetComponent<tk2dSprite>().color.a > 0f)
                         {
                             if (! GameObject.Find("Spunch_S").audio.isPlaying)
                             {
@@ -74,9 +75,8 @@ public class drag1 : MonoBehaviour
                             // fps, and the rate depends on frame rate.
                             GameObject.Find("Crack1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f,
                                 GameObject.Find("Crack1").GetComponent<tk2dSprite>().color.a - 0.008f);
-                            // Alpha is not clamped, so a cleared crack that is dragged over again
-                            // goes negative. The completion effects then fire again on every frame
-                            // over it.
+                            // A cleared crack is no longer a hit, so these completion effects fire
+                            // once.
                             if (GameObject.Find("Crack1").GetComponent<tk2dSprite>().color.a <= 0f)
                             {
                                 GameManager.Instance.b_cracked_1 = true;
@@ -100,7 +100,7 @@ public class drag1 : MonoBehaviour
                 {
                     if (gameObject.transform.position.y > 0.7f)
                     {
-                        if (gameObject.transform.position.y < 1f)
+                        if (gameObject.transform.position.y < 1f && GameObject.Find("Crack2").GetComponent<tk2dSprite>().color.a > 0f)
                         {
                             if (!GameObject.Find("Spunch_S").audio.isPlaying)
                             {
@@ -129,7 +129,7 @@ public class drag1 : MonoBehaviour
                 {
                     if (gameObject.transform.position.y > 1.388f)
                     {
-                        if (gameObject.transform.position.y < 1.941f)
+                        if (gameObject.transform.position.y < 1.941f && GameObject.Find("Crack3").GetComponent<tk2dSprite>().color.a > 0f)
                         {
                             if (!GameObject.Find("Spunch_S").audio.isPlaying)
                             {
@@ -158,7 +158,7 @@ public class drag1 : MonoBehaviour
                 {
                     if (gameObject.transform.position.y > 0.854f)
                     {
-                        if (gameObject.transform.position.y < 1.805f)
+                        if (gameObject.transform.position.y < 1.805f && GameObject.Find("Crack4").GetComponent<tk2dSprite>().color.a > 0f)
                         {
                             if (!GameObject.Find("Spunch_S").audio.isPlaying)
                             {
@@ -187,7 +187,7 @@ public class drag1 : MonoBehaviour
                 {
                     if (gameObject.transform.position.y > 0.55f)
                     {
-                        if (gameObject.transform.position.y < 1.06f)
+                        if (gameObject.transform.position.y < 1.06f && GameObject.Find("Crack5").GetComponent<tk2dSprite>().color.a > 0f)
                         {
                             if (!GameObject.Find("Spunch_S").audio.isPlaying)
                             {
@@ -218,7 +218,7 @@ public class drag1 : MonoBehaviour
                 {
                     if (gameObject.transform.position.y > -0.1f)
                     {
-                        if (gameObject.transform.position.y < 0.39f)
+                        if (gameObject.transform.position.y < 0.39f && GameObject.Find("Crack6").GetComponent<tk2dSprite>().color.a > 0f)
                         {
                             if (!GameObject.Find("Spunch_S").audio.isPlaying)
                             {
@@ -250,7 +250,7 @@ public class drag1 : MonoBehaviour
                 {
                     if (gameObject.transform.position.y > -0.09f)
                     {
-                        if (gameObject.transform.position.y < 0.49f)
+                        if (gameObject.transform.position.y < 0.49f && GameObject.Find("Crack7").GetComponent<tk2dSprite>().color.a > 0f)
                         {
                             if (!GameObject.Find("Spunch_S").audio.isPlaying)
                             {
@@ -294,5 +294,18 @@ public class drag1 : MonoBehaviour
                 GameObject.Find("Spunch_S").audio.Stop();
             }
         }
+    }
+
+    /// <summary>
+    /// Restaurant_fix destroys this component once the last crack is filled, while the tool is still
+    /// held, so OnMouseUp never comes: the drag ends here, with the cursor shown and the up event
+    /// raised.
+    /// </summary>
+    void OnDestroy()
+    {
+        Screen.showCursor = true;
+
+        if (ActionUpEvent != null)
+            ActionUpEvent();
     }
 }

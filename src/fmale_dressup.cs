@@ -537,9 +537,12 @@ public class fmale_dressup : MonoBehaviour
 	/// </summary>
 	void go_to_next ()
 	{
-		// Moving the button back to its parked spot hides it from further taps. The Update block
-		// can bring it back on the following frames while all five flags stay true.
+		// Moving the button back to its parked spot hides it from further taps. The button is
+		// switched off and Update stops, so Update can't bring it back while all five flags stay
+		// true; the coroutine below still runs.
 		iTween.MoveTo (GameObject.Find ("next"), iTween.Hash ("x", 3.408427f, "y", -7.335539f, "time", 0.1f, "easetype", iTween.EaseType.easeInOutBounce));		
+		GameObject.Find ("next").GetComponent<tk2dButton> ().enabled = false;
+		enabled = false;
 		GameObject.Find ("Cone_Selection").audio.Play ();
 		AdsHandler.Instance.ShowAdmobInterstitial ();
 		// TimerObject is set to 60 seconds before leaving the scene, so the next scene reads the

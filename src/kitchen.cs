@@ -238,9 +238,10 @@ public class kitchen : MonoBehaviour {
 		
 		{
 			GameObject.Find ("partical_8").particleSystem.Stop ();
-			// This audio stop also runs on every frame while b_is_shower_start is false. Shawer_S
-			// is shared by every bottle, so this branch also reaches bottles 1 to 4.
-			GameObject.Find ("Shawer_S").audio.Stop ();
+			// This audio stop runs on every frame while b_is_shower_start is false. Shawer_S is
+			// shared by every bottle, so it waits until bottles 1 to 4 are idle too.
+			if (!GameManager.Instance.b_is_shower1_start && !GameManager.Instance.b_is_shower2_start && !GameManager.Instance.b_is_shower3_start && !GameManager.Instance.b_is_shower4_start)
+				GameObject.Find ("Shawer_S").audio.Stop ();
 			GameManager.Instance.b_is_shower_start = false;
 		}
 		

@@ -570,9 +570,12 @@ public class male_dressup : MonoBehaviour {
 		AdsHandler.Instance.ShowAdmobInterstitial ();
 		// TimerObject is set to 60 before leaving. Its use lies outside this class.
 		GameManager.Instance.TimerObject = 60f;
+		// The button is switched off and Update stops (so it can't switch the button back on), so
+		// next can't start a second coroutine and ad request within the 1.5 seconds.
+		GameObject.Find("next").GetComponent<tk2dButton>().enabled = false;
+		enabled = false;
 		// StartCoroutine is called with a string, so the coroutine name must stay spelled
-		// Next_Secen. Pressing next again within the 1.5 seconds starts a second coroutine and
-		// another ad request.
+		// Next_Secen.
 		StartCoroutine ("Next_Secen");
 	}
 

@@ -71,7 +71,8 @@ public class rest_fix2_drag : MonoBehaviour {//オブジェクトのドラッグ
 						  
                           // Removing this component ends all further drag callbacks for the item.
                           // The snap fires once, the item can't be dragged out again, and
-                          // OnMouseUp no longer resets it to its press position.
+                          // OnMouseUp no longer resets it to its press position (OnDestroy shows
+                          // the cursor again).
                           Destroy(GameObject.Find("frame").GetComponent<rest_fix2_drag>());
                         }
                     }   
@@ -246,5 +247,13 @@ public class rest_fix2_drag : MonoBehaviour {//オブジェクトのドラッグ
         transform.localPosition = GameManager.Instance.is_old_position;
       
       
+    }
+
+    // A snap destroys this component while the item is still held, so OnMouseUp never comes: the
+    // drag ends here, with the cursor shown and the up event raised.
+    void OnDestroy()
+    {
+        Screen.showCursor = true;
+        if (ActionUpEvent != null) ActionUpEvent();
     }
 }

@@ -217,7 +217,8 @@ namespace UnityEngine
 
     /// <summary>
     /// The engine's frame loop: Awake on AddComponent, Start before the first Update, Update for
-    /// enabled behaviours, coroutines, pointer events, and Destroy and level loads at the frame's end.
+    /// enabled behaviours, coroutines, pointer events, and Destroy (with OnDestroy) and level loads at
+    /// the frame's end.
     /// </summary>
     public static class Engine
     {
@@ -286,7 +287,7 @@ namespace UnityEngine
             foreach (Object o in destroyed)
             {
                 var component = o as Component;
-                if (component != null) component.gameObject.components.Remove(component);
+                if (component != null) { component.gameObject.components.Remove(component); Call(component, "OnDestroy"); }
                 else objects.Remove((GameObject)o);
             }
             destroyed.Clear();

@@ -75,6 +75,7 @@ public class KitchenTests
         Assert.False(Game.b_s1_draged);
         Do("drag Spone1 -3.5 1.5 1", "wait 0.5", "drag Spone1 3 3 5", "wait 0.5");
         At(-4.23f, 1.9f, "Spone1");
+        Assert.True(Screen.showCursor);
         Assert.True(Game.b_s1_draged);
         Assert.False(Pressable("plat1"));
     }
@@ -106,5 +107,11 @@ public class KitchenTests
         Assert.False(Find("partical_8").particleSystem.isPlaying);
         Assert.False(Find("Shawer_S").audio.isPlaying);
         Assert.Equal("water-bottle-1", Sprite("botle_water").spriteName);
+        Do("drag botle_water 0 0 140", "wait 1.5", "tap plat2", "wait 2.1", "tap cleaner1", "wait 8", "drag Spunch1 0 0 252", "wait 3");
+        Engine.Press(Find("botle_water1"));
+        Engine.Frame();
+        Engine.Frame();
+        Assert.True(Find("partical_9").particleSystem.isPlaying);
+        Assert.True(Find("Shawer_S").audio.isPlaying);
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using static Play;
@@ -5,6 +6,8 @@ using static Play;
 public class RestaurantTests
 {
     static readonly string[] Cracks = { "-2 1", "-0.9 0.85", "0.7 1.6", "1.9 1.3", "3.4 0.8", "-2.9 0.1", "3.2 0.2" };
+
+    static int Count(string line) { return Output.Split('\n').Count(l => l.Trim() == line); }
 
     static void HammerLetters()
     {
@@ -37,11 +40,14 @@ public class RestaurantTests
         FillCracks();
         for (int i = 1; i <= 7; i++) Assert.True(Sprite("Crack" + i).color.a <= 0);
         Assert.Null(Find("crack_filller").GetComponent<drag1>());
+        Assert.True(Screen.showCursor);
         At(6.43f, -0.05f, "crack_filller");
         Assert.True(Button("shower_icon").enabled);
         Do("tap shower_icon", "wait 0.6", "drag shower 2 -2 205", "drag shower -0.6 -2.2 205", "wait 1");
         Assert.True(Sprite("plant_r").color.a >= 1);
         Assert.True(Sprite("plant_l").color.a >= 1);
+        Assert.Equal(1, Count("right_flower_enable"));
+        Assert.True(Screen.showCursor);
         Assert.True(Button("paint_box").enabled);
         Do("tap purple");
         Assert.Contains("purple can't be pressed", Output);
@@ -51,6 +57,7 @@ public class RestaurantTests
         Sprite("dark_bg").color = new Color(1, 1, 1, 0.5f);
         Do("drag blue_brush 0 0 505", "wait 1.5");
         Assert.True(Sprite("blue_bg").color.a >= 1);
+        Assert.Equal(1, Count("blue bg done"));
         Assert.Equal(0f, Sprite("dark_bg").color.a);
         At(3.18f, -2.73f, "next");
         PrepareInterstitial();
@@ -82,6 +89,10 @@ public class RestaurantTests
         Assert.False(Game.b_cracked_5);
         Assert.True(Find("partical_11").particleSystem.isPlaying);
         At(3.5f, 0, "crack_filller");
+        float filled = Sprite("Crack7").color.a;
+        Do("drag crack_filller 3.2 0.2 20");
+        Assert.Equal(filled, Sprite("Crack7").color.a);
+        Assert.Equal(1, Count("7"));
     }
 
     [Fact]
@@ -108,7 +119,9 @@ public class RestaurantTests
         Do("drag clock 0 3 5");
         At(4.5f, -2, "clock");
         Assert.False(Game.b_clock);
-        Do("drag frame -3.5 -0.2 2", "drag plant -0.7 -1.9 2", "drag globe 0 0.2 2", "drag flower -2 -1.7 2",
+        Do("drag frame -3.5 -0.2 2");
+        Assert.True(Screen.showCursor);
+        Do("drag plant -0.7 -1.9 2", "drag globe 0 0.2 2", "drag flower -2 -1.7 2",
             "drag glass -1.3 -1.6 2", "drag clock 3.5 0.1 2");
         Assert.True(Game.b_clock);
         Do("drag clock 0 3 5", "wait 0.5");

@@ -39,10 +39,10 @@ public class DragSpn : MonoBehaviour
 
 	private void OnMouseDrag()
 	{
-		Vector3 position = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		// Pointer world position plus the grab offset from OnMouseDown.
-		Vector3 position2 = Camera.main.ScreenToWorldPoint(position) + offset;
-		base.transform.position = position2;
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
+		base.transform.position = curPosition;
 		if (this.ActionMoveEvent != null)
 		{
 			this.ActionMoveEvent();

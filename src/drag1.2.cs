@@ -41,11 +41,11 @@ public class drag1 : MonoBehaviour
 
     void OnMouseDrag()
     {
-        Vector3 p1 = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+        Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         // The world z also comes from the camera at distance 0 plus the offset z. Changing the
         // camera to perspective would collapse every drag onto the camera position.
-        Vector3 p2 = Camera.main.ScreenToWorldPoint(p1) + offset;
-        transform.position = p2;
+        Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
+        transform.position = curPosition;
 
         if (ActionMoveEvent != null)
             ActionMoveEvent();

@@ -10,10 +10,6 @@ using System.Collections;
 /// </summary>
 public class kitchen : MonoBehaviour {
 
-	public kitchen() {
-	
-	}
-
 	/// <summary>
 	/// Nothing should be tappable before the kid has left. Start switches off every plate button,
 	/// plate collider, glasses collider and item ("Spone") collider. go_back_kid later re-enables
